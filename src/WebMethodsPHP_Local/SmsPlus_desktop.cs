@@ -4,6 +4,7 @@ namespace SmsPlusDesktop.WebMethodsPHP_Local {
     using System.Diagnostics;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using SmsPlusDesktop.WebMethodsPHP;
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
