@@ -10,7 +10,7 @@ namespace SmsPlusDesktop
     /// </summary>
     public static class Utilities
     {
-        public const string CompanyName = "SmsPlus Desktop";
+        public const string CompanyName = "SMS Desktop";
 
         /// <summary>
         /// The one proxy every service call goes through.
