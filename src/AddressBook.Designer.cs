@@ -152,6 +152,7 @@ namespace SmsPlusDesktop
             this.dataGridView1.Size = new System.Drawing.Size(403, 105);
             this.dataGridView1.TabIndex = 3;
             this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.dataGridView1.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridView_DataBindingComplete);
             // 
             // ChkSelect
             // 
@@ -524,6 +525,7 @@ namespace SmsPlusDesktop
             this.dataGridView2.Size = new System.Drawing.Size(267, 127);
             this.dataGridView2.TabIndex = 8;
             this.dataGridView2.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView2_CellContentClick);
+            this.dataGridView2.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dataGridView_DataBindingComplete);
             // 
             // ChkDLSelect
             // 

@@ -279,7 +279,7 @@ namespace SmsPlusDesktop
                 }
                 else
                 {
-                    dataGridView1.DataSource = "";
+                    dataGridView1.DataSource = null;
                     dataGridView1.Columns[0].Visible = false;
                     dataGridView1.Columns[1].Visible = false;
                     dataGridView1.Columns[2].Visible = false;
@@ -622,7 +622,7 @@ namespace SmsPlusDesktop
                     }
                     else
                     {
-                        dataGridView1.DataSource = "";
+                        dataGridView1.DataSource = null;
                         dataGridView1.Columns[0].Visible = false;
                         dataGridView1.Columns[1].Visible = false;
                         dataGridView1.Columns[2].Visible = false;
@@ -731,7 +731,7 @@ namespace SmsPlusDesktop
                 }
                 else
                 {
-                    dataGridView1.DataSource = "";
+                    dataGridView1.DataSource = null;
                     dataGridView1.Columns[0].Visible = false;
                     dataGridView1.Columns[1].Visible = false;
                     dataGridView1.Columns[2].Visible = false;
@@ -818,7 +818,7 @@ namespace SmsPlusDesktop
                 }
                 else
                 {
-                    dataGridView2.DataSource = "";
+                    dataGridView2.DataSource = null;
                      chkAllDlist.Visible = false;
                     dataGridView2.Columns[0].Visible = false;
                     dataGridView2.Columns[1].Visible = false;
@@ -1082,7 +1082,7 @@ namespace SmsPlusDesktop
            
             else
             {
-                dataGridView2.DataSource = "";
+                dataGridView2.DataSource = null;
                 dataGridView2.Columns[0].Visible = false;
                 dataGridView2.Columns[1].Visible = false;
                 BtnDlistContDelete.Visible = false;
@@ -1161,7 +1161,7 @@ namespace SmsPlusDesktop
                 }
                 else
                 {
-                    dataGridView2.DataSource = "";
+                    dataGridView2.DataSource = null;
                     dataGridView2.Columns[0].Visible = false;
                     dataGridView2.Columns[1].Visible = false;
                     chkAllDlist.Visible = false;
@@ -1235,7 +1235,7 @@ namespace SmsPlusDesktop
             }
             else
             {
-                dataGridView1.DataSource = "";
+                dataGridView1.DataSource = null;
                 dataGridView1.Columns[0].Visible = false;
                 dataGridView1.Columns[1].Visible = false;
                 dataGridView1.Columns[2].Visible = false;
@@ -1388,7 +1388,7 @@ namespace SmsPlusDesktop
                         }
                         else
                         {
-                            dataGridView1.DataSource = "";
+                            dataGridView1.DataSource = null;
                             dataGridView1.Columns[0].Visible = false;
                             dataGridView1.Columns[1].Visible = false;
                             dataGridView1.Columns[2].Visible = false;
@@ -1406,6 +1406,24 @@ namespace SmsPlusDesktop
                         txtContNum.Text = "";
                         xmldata = "";
                         XmlString = "";
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives every link cell its column's text as its value, which Mono's link cells don't take
+        /// from UseColumnTextForLinkValue; the click handlers pick the action by that text.
+        /// </summary>
+        private void dataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in ((DataGridView)sender).Rows)
+            {
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    if (cell is DataGridViewLinkCell)
+                    {
+                        cell.Value = ((DataGridViewLinkColumn)cell.OwningColumn).Text;
                     }
                 }
             }
@@ -1465,7 +1483,7 @@ namespace SmsPlusDesktop
                         }
                         else
                         {
-                            dataGridView2.DataSource = "";
+                            dataGridView2.DataSource = null;
                             dataGridView2.Columns[0].Visible = false;
                             dataGridView2.Columns[1].Visible = false;
                             chkAllDlist.Visible = false;

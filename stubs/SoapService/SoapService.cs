@@ -229,7 +229,7 @@ namespace SoapService
 
         static Book Book(List<Book> books, string id)
         {
-            return books.First(b => b.Id.ToString() == id);
+            return books.FirstOrDefault(b => b.Id.ToString() == id);
         }
 
         // Groups and lists alike: p[3] is view, add, update or delete, p[4] the name, p[5] the id.
@@ -275,8 +275,11 @@ namespace SoapService
             book.Contacts.RemoveAll(c => gone.Contains(c.Id.ToString()));
         }
 
+        // An id that names no group or list finds nothing, as a query would.
         string ManageGroupContacts(Book group, string action, string data)
         {
+            if (group == null)
+                return "";
             switch (action)
             {
                 case "view":
@@ -309,8 +312,10 @@ namespace SoapService
                             count++;
                         }
                     }
+                    // ImportGroupContacts reads the XML before the code, so the contacts come back
+                    // with 1729 too; the group is never empty then, as every line was a duplicate.
                     if (count == 0)
-                        return "@@" + Duplicate;
+                        return GroupContacts(group) + "@@" + Duplicate;
                     break;
                 default:
                     throw new InvalidOperationException("Unknown action " + action);
@@ -320,6 +325,8 @@ namespace SoapService
 
         string ManageListContacts(Book list, string action, string data)
         {
+            if (list == null)
+                return "";
             switch (action)
             {
                 case "view":
@@ -353,7 +360,7 @@ namespace SoapService
             foreach (string entry in numbers.Split(',').Select(n => n.Trim()).Where(n => n != ""))
             {
                 if (entry.StartsWith("D-"))
-                    to.AddRange(Book(user.Lists, entry.Substring(2)).Contacts.Select(c => c.No));
+                    to.AddRange(user.Lists.Where(l => "D-" + l.Id == entry).SelectMany(l => l.Contacts).Select(c => c.No));
                 else
                     to.Add(entry);
             }

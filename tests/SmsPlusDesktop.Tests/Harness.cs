@@ -52,7 +52,8 @@ namespace SmsPlusDesktop.Tests
                     catch (Exception ex) { error = ex; }
                     finally { done.Set(); }
                 });
-                done.WaitOne();
+                if (!done.WaitOne(TimeSpan.FromMinutes(2)))
+                    throw new TimeoutException("The test did not end within two minutes.");
             }
             if (error != null)
                 throw new Exception(error.Message, error);
@@ -96,6 +97,13 @@ namespace SmsPlusDesktop.Tests
                     // Run outside Tick: a timer does not tick again while its handler runs.
                     handled.Add(f);
                     f.BeginInvoke(handler, f);
+                }
+                else if (f.Modal)
+                {
+                    // Any other dialog, such as Mono's unhandled-exception one, fails the test.
+                    handled.Add(f);
+                    Messages.Add("Unexpected " + f.GetType().Name + ": " + f.Text);
+                    f.Close();
                 }
             }
         }
