@@ -44,7 +44,7 @@ namespace SmsPlusDesktop
         /// </summary>
         public static string skinSerial = "";
         public static string skinpath = "\\";
-        public static string Skin = "SmsPlus";
+        public static string Skin = "Default";
 
         /// <summary>
         /// The folder of the service URL, where the web pages are served.

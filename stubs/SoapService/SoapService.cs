@@ -181,7 +181,8 @@ namespace SoapService
                 case "getClientCredit":
                     return user.Overdraft.ToString("0.00", Inv) + "|" + user.Balance.ToString("0.00", Inv);
                 case "getClientODCredit":
-                    DateTime from = DateTime.Parse(p[2], Inv).Date, to = DateTime.Parse(p[3], Inv).Date;
+                    // The client sends its own short dates; it runs on this machine, under this culture.
+                    DateTime from = DateTime.Parse(p[2]).Date, to = DateTime.Parse(p[3]).Date;
                     return Rows("Credit", user.Credit.Where(c => DateTime.Parse(c[1], Inv) >= from && DateTime.Parse(c[1], Inv) <= to),
                         "iCreditId", "dDate", "fCreditAdjusted", "iUserId", "fOverdraftAdjusted", "fBalance", "fTotalOverdraft");
                 case "importContact":

@@ -86,6 +86,13 @@ namespace SmsPlusDesktop.Tests
                 Click(sms, "BtnSend");
                 Assert.Equal("Message Sent Successfully!!!", h.LastMessage);
                 Assert.Equal("12.30", Balance(main));
+
+                sms = Open<QuickSMS>(main, "mnuSendSMS");
+                Link(sms, "lnkUnicode");
+                Click(sms, "BtnReset");
+                message = Field<TextBox>(sms, "txtMessage");
+                Assert.False(message.ReadOnly);
+                Assert.Equal("", message.Text);
             });
         }
 
