@@ -26,7 +26,6 @@ namespace SmsPlusDesktop.Tests
         static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
 
         public readonly SmsService Service;
-        public readonly int Port;
         public readonly List<string> Messages = new List<string>();
         public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         public readonly Dictionary<Type, Action<Form>> Dialogs = new Dictionary<Type, Action<Form>>();
@@ -61,10 +60,10 @@ namespace SmsPlusDesktop.Tests
 
         Harness(string seed)
         {
-            Port = FreePort();
+            int port = FreePort();
             Service = new SmsService(seed);
-            Service.Start(Port);
-            Utilities.srv.Url = "http://localhost:" + Port + "/SmsPlus_desktop.php";
+            Service.Start(port);
+            Utilities.srv.Url = "http://localhost:" + port + "/SmsPlus_desktop.php";
             Utilities.srv.Proxy = null;
             timer.Tick += Tick;
             timer.Start();
