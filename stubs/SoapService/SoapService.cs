@@ -1,7 +1,7 @@
 // Stand-in for the PHP service behind the generated proxy (urn:SmsPlus_desktop) and its
 // monthSummary.php page, which can't be had here. It answers the operations that Utilities calls,
-// in the RPC/encoded form the proxy sends and reads, as ../shared/PROTOCOL.md lays out. It starts
-// from seed.xml beside it and keeps everything the calls make in memory while it runs.
+// in the RPC/encoded form the proxy sends and reads. It starts from seed.xml beside it and keeps
+// everything the calls make in memory while it runs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -288,7 +288,7 @@ namespace SoapService
                 case "add":
                     string[] added = data.Split(new[] { "@@" }, StringSplitOptions.None);
                     if (group.Contacts.Any(c => c.No == added[1]))
-                        return "@@" + Duplicate;
+                        return GroupContacts(group) + "@@" + Duplicate;
                     group.Contacts.Add(new Contact { Id = nextId++, GroupId = group.Id, Name = added[0], No = added[1] });
                     break;
                 case "update":

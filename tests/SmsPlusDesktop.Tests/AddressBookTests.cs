@@ -70,6 +70,8 @@ namespace SmsPlusDesktop.Tests
                 {
                     Set(book, "txtContNum", contact[1]);
                     Add(h, book, "txtcontName", "BtnContADD", contact[0]);
+                    if (contact[0] == "Dup")
+                        Assert.Equal(new[] { "Ann" }, Column(grid, 4));
                 }
                 Assert.Equal(new[] { "Please Enter Contact Name", "ContactName should not contain more than 30 characters",
                     "Please Enter Contact Number", "Please Enter Valid Contact Number.", "Contact Added Successfully!!!",
