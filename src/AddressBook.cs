@@ -130,9 +130,9 @@ namespace SmsPlusDesktop
                 // DataSet.Tables returns null when the reply holds no "Name" elements, and the
                 // combo is then bound to null.
                 dtSource = ds.Tables["Name"];
-                ddGroup.DataSource = dtSource;
                 ddGroup.DisplayMember = "sGroupName";
                 ddGroup.ValueMember = "iGroupId";
+                ddGroup.DataSource = dtSource;
 
                 lnkImportGrpContact.Visible = true;
 
@@ -345,9 +345,9 @@ namespace SmsPlusDesktop
                 ds.ReadXml(sr);
                 dtSource = ds.Tables["Name"];
 
-                ddGroup.DataSource = dtSource;
                 ddGroup.DisplayMember = "sGroupName";
                 ddGroup.ValueMember = "iGroupId";
+                ddGroup.DataSource = dtSource;
 
                 if (GrpResponse == "1701")
                 {
@@ -405,10 +405,10 @@ namespace SmsPlusDesktop
 
                         ds.ReadXml(sr);
                         dtSource = ds.Tables["Name"];
-                        ddGroup.DataSource = dtSource;
 
                         ddGroup.DisplayMember = "sGroupName";
                         ddGroup.ValueMember = "iGroupId";
+                        ddGroup.DataSource = dtSource;
                         lnkImportGrpContact.Visible = true;
                         xmldata = "";
                         XmlString = "";
@@ -1057,7 +1057,7 @@ namespace SmsPlusDesktop
             lid = ddList.SelectedValue.ToString();
             lname = ddList.Text.Trim();
             xmldata = Utilities.GetDListContact(lid);
-            if (xmldata != "")
+            if (xmldata != "" && xmldata != "0")
             {
                 StringReader sr = new StringReader(xmldata);
                 ds = new DataSet("Name");
@@ -1138,7 +1138,7 @@ namespace SmsPlusDesktop
                 {
                     XmlString = xmldata;
                 }
-                if (XmlString != "")
+                if (XmlString != "" && XmlString != "0")
                 {
                     StringReader sr = new StringReader(XmlString);
                     ds = new DataSet("Name");
@@ -1392,7 +1392,7 @@ namespace SmsPlusDesktop
                             dataGridView1.Columns[0].Visible = false;
                             dataGridView1.Columns[1].Visible = false;
                             dataGridView1.Columns[2].Visible = false;
-                            ChkAll.Visible = true;
+                            ChkAll.Visible = false;
                             BtnContDelete.Visible = false;
                         }
                         // Only the 1701 reply shows a message here; other codes pass silently.

@@ -271,6 +271,10 @@ namespace SmsPlusDesktop
                 XmlContData = XmlTstData.Substring(0, XmlTstData.IndexOf("||;||"));
                 XmlDListdata = XmlTstData.Substring(XmlContData.Length + 5);
             }
+            else
+            {
+                XmlGrpData = XmlDListdata = "0";
+            }
             // A group section of "0" means there are no groups. Groups are shown only when contact
             // data also came back, because the contact list is filtered from that data.
             if (XmlGrpData != "0" && XmlContData != "")

@@ -52,7 +52,7 @@ namespace SmsPlusDesktop
 
         private static bool CheckApplicationUpdate()
         {
-            string tempBatchFile = "c:\\windows\\temp\\update.bat";
+            string tempBatchFile = Path.Combine(Path.GetTempPath(), "update.bat");
             Version latestVersion = null;
             string homeUrl = "";
             string installerUrl = "";
@@ -63,26 +63,33 @@ namespace SmsPlusDesktop
             info.installerUrl = "";
             info.homeUrl = "";
 
-            System.Data.DataSet ds = null;
-            System.Data.DataTable dt = new System.Data.DataTable();
-            string DataXML = Utilities.GetUpdates();
-            StringReader sr = new StringReader(DataXML);
-            ds = new System.Data.DataSet("appinfo");
-            ds.ReadXml(sr);
-            dt = ds.Tables["appinfo"];
-            string version = dt.Rows[0][0].ToString();
-            homeUrl = dt.Rows[0][1].ToString();
-            installerUrl = dt.Rows[0][2].ToString();
-            CheckProductCode = dt.Rows[0][3].ToString();
-            updateDate = dt.Rows[0][4].ToString();
+            try
+            {
+                System.Data.DataSet ds = null;
+                System.Data.DataTable dt = new System.Data.DataTable();
+                string DataXML = Utilities.GetUpdates();
+                StringReader sr = new StringReader(DataXML);
+                ds = new System.Data.DataSet("appinfo");
+                ds.ReadXml(sr);
+                dt = ds.Tables["appinfo"];
+                string version = dt.Rows[0][0].ToString();
+                homeUrl = dt.Rows[0][1].ToString();
+                installerUrl = dt.Rows[0][2].ToString();
+                CheckProductCode = dt.Rows[0][3].ToString();
+                updateDate = dt.Rows[0][4].ToString();
 
-            latestVersion = new Version(version);
-            info.error = false;
-            info.latestVersion = latestVersion;
-            info.homeUrl = homeUrl;
-            info.installerUrl = installerUrl;
-            info.ProductCode = CheckProductCode;
-            info.updateDate = updateDate;
+                latestVersion = new Version(version);
+                info.error = false;
+                info.latestVersion = latestVersion;
+                info.homeUrl = homeUrl;
+                info.installerUrl = installerUrl;
+                info.ProductCode = CheckProductCode;
+                info.updateDate = updateDate;
+            }
+            catch (Exception)
+            {
+                // info.error stays true, so the message below is shown and the start goes on.
+            }
 
             //if there was a problem, notify the user
             if (info.error || info.installerUrl.Length == 0 || info.latestVersion == null)
@@ -118,8 +125,8 @@ namespace SmsPlusDesktop
                 string dir = Directory.GetCurrentDirectory();
                 text += "@echo off\r\n";
                 text += "ping localhost -n 2\r\n";
-                text = text + "C:\\WINDOWS\\system32\\msiexec.exe /x " + info.ProductCode + " /qr \r\n";
-                text = text + "C:\\WINDOWS\\system32\\msiexec.exe /i \"" + info.installerUrl + "\" /qr\r\n";
+                text = text + Path.Combine(Environment.SystemDirectory, "msiexec.exe") + " /x " + info.ProductCode + " /qr \r\n";
+                text = text + Path.Combine(Environment.SystemDirectory, "msiexec.exe") + " /i \"" + info.installerUrl + "\" /qr\r\n";
                 text = text + "cd \"" + dir + "\"\r\n";
                 text = text + "start \"\" " + Environment.CommandLine + "\r\n";
 

@@ -92,7 +92,7 @@ namespace SmsPlusDesktop
             // The stored encrypted user name and password are sent as form fields in the request
             // body.
             post = uname + Utilities.EncryptedUName + andchr  + paswrd + Utilities.EncryptedPwd;
-            header = "Content-Type: application/x-www-form-urlencoded\n\r";
+            header = "Content-Type: application/x-www-form-urlencoded\r\n";
             postDataBytes = System.Text.Encoding.ASCII.GetBytes(post);
             // Passing post data makes the browser send a POST, and the empty frame name loads the
             // page in this control. ASCII encoding turns any non-ASCII character into '?'.

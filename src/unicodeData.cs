@@ -322,6 +322,9 @@ namespace SmsPlusDesktop
         private void arabicMsgtxtBox_TextChanged(object sender, EventArgs e)
         {
             MsgIndicator.Visible = true;
+            // A conversion of the earlier text no longer matches, so it has to be made again.
+            unicodetxtBox.Text = "";
+            unicodeLen.Text = "Unicode Message Length :";
             int totalChar = 0;
             int a, b, c;
             if (!arabicMsgRadioBtn.Checked)

@@ -31,6 +31,9 @@ namespace SmsPlusDesktop.Tests
             {
                 AddressBook book = Open<AddressBook>(h.LogIn(), "mnuAddressBook");
                 ComboBox groups = Field<ComboBox>(book, "ddGroup");
+                // What the selection handler reads as the group id on each rebinding.
+                var ids = new System.Collections.Generic.List<object>();
+                groups.SelectedIndexChanged += (s, e) => ids.Add(groups.SelectedValue);
                 foreach (string name in new[] { "", "ABCDEFGHIJKLMNOPQRSTU", "Friends", "Work", "Work" })
                     Add(h, book, "txtgrpName", "BtnAdd", name);
                 Assert.Equal(new[] { "Please enter GroupName", "GroupName should not contain more than 20 characters",
@@ -52,6 +55,7 @@ namespace SmsPlusDesktop.Tests
                 Click(book, "BtnGrpDelete");
                 Assert.Equal("Group Deleted Successfully!!!", h.LastMessage);
                 Assert.Equal(new[] { "Office" }, Names(groups));
+                Assert.DoesNotContain(ids, id => id is System.Data.DataRowView);
             });
         }
 

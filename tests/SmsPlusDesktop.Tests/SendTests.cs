@@ -70,13 +70,17 @@ namespace SmsPlusDesktop.Tests
                     counts[2] = Field<Label>(f, "charIndicator").Text + "|" + Field<RichTextBox>(f, "unicodetxtBox").Text;
                     Click(f, "convertbtn");
                     Click(f, "setUnicodeMessage");
+                    Set(f, "arabicMsgtxtBox", "Hi");
+                    Click(f, "convertbtn");
                     Set(f, "arabicMsgtxtBox", "Hi ع");
+                    Click(f, "setUnicodeMessage");
                     Click(f, "convertbtn");
                     Click(f, "setUnicodeMessage");
                 };
                 Link(sms, "lnkUnicode");
                 Assert.Equal(new[] { "Message Count : 1", "Message Count : 2", "Number Of Characters : 0|" }, counts);
                 Assert.Equal(new[] { "Please Enter Message.",
+                    "Please Enter Message And Click Convert Button To Convert It Into Unicode Message.",
                     "Please Enter Message And Click Convert Button To Convert It Into Unicode Message." }, h.Messages);
                 TextBox message = Field<TextBox>(sms, "txtMessage");
                 Assert.Equal("0048006900200639", message.Text);
@@ -106,6 +110,12 @@ namespace SmsPlusDesktop.Tests
                 h.Dialogs[typeof(ManageGroupDetails)] = f => { };
                 Link(sms, "lnkSelectContacts");
                 Assert.StartsWith("No Records Found!!", h.LastMessage);
+                // A password the service no longer takes gets a bare "@@1702", with no sections.
+                string password = Utilities.EncryptedPwd;
+                Utilities.EncryptedPwd = "";
+                Link(sms, "lnkSelectContacts");
+                Assert.Equal(2, h.Messages.Count(m => m.StartsWith("No Records Found!!")));
+                Utilities.EncryptedPwd = password;
 
                 // Ids are handed out in order: groups 1 and 4, their contacts 2, 3 and 5, list 6.
                 Utilities.ADDGroup("Friends");

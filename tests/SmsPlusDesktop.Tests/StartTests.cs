@@ -93,7 +93,8 @@ namespace SmsPlusDesktop.Tests
                         requestLine = new StreamReader(c.GetStream(), Encoding.ASCII).ReadLine();
                 }, null);
                 // A loopback host name never goes through a proxy, so the service is named by the
-                // machine's own name; the proxy answers nothing, and the start fails after it.
+                // machine's own name; the proxy answers nothing, so the update check shows its
+                // error and the start goes on to the login.
                 Utilities.srv.Url = Utilities.srv.Url.Replace("localhost", Dns.GetHostName());
                 h.Answers.Enqueue(DialogResult.Yes);
                 h.Dialogs[typeof(ProxySettings)] = f =>
@@ -105,9 +106,11 @@ namespace SmsPlusDesktop.Tests
                     Set(f, "txtProxyPort", ((IPEndPoint)proxy.LocalEndpoint).Port.ToString());
                     Click(f, "BtnOK");
                 };
-                Assert.ThrowsAny<Exception>(() => Main_());
+                h.Dialogs[typeof(Login)] = f => f.Close();
+                Main_();
                 proxy.Stop();
-                Assert.Equal(new[] { "Do You Want To Enable Proxy Settings.", "Please Enter Proxy Address", "Please Enter Valid Proxy Port" }, h.Messages);
+                Assert.Equal(new[] { "Do You Want To Enable Proxy Settings.", "Please Enter Proxy Address", "Please Enter Valid Proxy Port",
+                    "Error while looking for the Updates" }, h.Messages);
                 Assert.Equal("POST " + Utilities.srv.Url + " HTTP/1.1", requestLine);
                 Utilities.srv.Proxy = null;
             });
