@@ -259,20 +259,19 @@ namespace SmsPlusDesktop
 		{
 			try
 			{
-				string LoyaltyDetails = Utilities.getCreditDetails();
+				string creditDetails = Utilities.getCreditDetails();
 
 				// Without a '|' both labels keep their designer placeholder text.
-				if (LoyaltyDetails.Contains("|"))
+				if (creditDetails.Contains("|"))
 				{
 
-					string LoyaltyPoints = LoyaltyDetails.Substring(0, LoyaltyDetails.IndexOf('|'));
+					string overdraft = creditDetails.Substring(0, creditDetails.IndexOf('|'));
 					// Only the first '|' splits the reply: "12.50|3.00" shows 12.50 as overdraft
 					// and 3.00 as balance, and any later '|' stays in the balance text.
-					LoyaltyDetails = LoyaltyDetails.Substring(LoyaltyPoints.Length + 1);
-					string LoyaltyAccNum = LoyaltyDetails;
+					string balance = creditDetails.Substring(overdraft.Length + 1);
 
-					lbloverdraftVal.Text = LoyaltyPoints;
-					lblBalVal.Text = LoyaltyAccNum;
+					lbloverdraftVal.Text = overdraft;
+					lblBalVal.Text = balance;
 				}
 			}
 			catch (Exception ex)
