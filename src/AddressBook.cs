@@ -1324,8 +1324,6 @@ namespace SmsPlusDesktop
             int currentmouseOverColumn = dataGridView1.CurrentCellAddress.X;
             if (currentmouseOverColumn != 0)
             {
-
-                String testcode = dataGridView1.Rows[currentMouseOverRow].Cells[currentmouseOverColumn].Value.ToString();
                 // The link columns show "Edit" and "Delete" through UseColumnTextForLinkValue, so
                 // the cell text picks the action.
                 if (dataGridView1.Rows[currentMouseOverRow].Cells[currentmouseOverColumn].Value.ToString() == "Edit")
@@ -1438,7 +1436,6 @@ namespace SmsPlusDesktop
             int currentmouseOverColumn = dataGridView2.CurrentCellAddress.X;
             if (currentmouseOverColumn != 0)
             {
-                String testcode = dataGridView2.Rows[currentMouseOverRow].Cells[currentmouseOverColumn].Value.ToString();
                 if (dataGridView2.Rows[currentMouseOverRow].Cells[currentmouseOverColumn].Value.ToString() == "Delete")
                 {
                     string message = "Are you sure to delete this Contact";

@@ -45,9 +45,9 @@ namespace SmsPlusDesktop
                     string[] SplitStr = splt[i].Split(',');
                     if (SplitStr.Length == 2)
                     {
-                        if ((SplitStr[0].Length <= 25) & (Utilities.IsNumeric(SplitStr[1].ToString())))
+                        if ((SplitStr[0].Length <= 25) & (Utilities.IsNumeric(SplitStr[1])))
                         {
-                            FilteredMobile += SplitStr[0].ToString() + "," + SplitStr[1].ToString() + "\n";
+                            FilteredMobile += SplitStr[0] + "," + SplitStr[1] + "\n";
                         }
                     }
                 }

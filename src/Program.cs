@@ -24,7 +24,7 @@ namespace SmsPlusDesktop
                 ProxySettings proxyFrm = new ProxySettings();
                 proxyFrm.ShowDialog();
                 Utilities.Proxy = true;
-                Utilities.srv.Proxy = (IWebProxy)Utilities.getProxy();
+                Utilities.srv.Proxy = Utilities.getProxy();
 
                 if (CheckApplicationUpdate())
                     return;

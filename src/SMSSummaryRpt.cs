@@ -83,15 +83,11 @@ namespace SmsPlusDesktop
         {
             byte[] postDataBytes;
             string header;
-            string post, paswrd, andchr, uname;
-            string TargetURI = "";
-            TargetURI = Utilities.WebBrwserUrlPath + "monthSummary.php"; 
-            paswrd = "password=";
-            andchr = "&";
-            uname = "username=";
+            string post;
+            string TargetURI = Utilities.WebBrwserUrlPath + "monthSummary.php";
             // The stored encrypted user name and password are sent as form fields in the request
             // body.
-            post = uname + Utilities.EncryptedUName + andchr  + paswrd + Utilities.EncryptedPwd;
+            post = "username=" + Utilities.EncryptedUName + "&password=" + Utilities.EncryptedPwd;
             header = "Content-Type: application/x-www-form-urlencoded\r\n";
             postDataBytes = System.Text.Encoding.ASCII.GetBytes(post);
             // Passing post data makes the browser send a POST, and the empty frame name loads the
