@@ -20,7 +20,7 @@ namespace SmsPlusDesktop
         private System.Windows.Forms.Label lblgrpname;
         private System.Windows.Forms.Button BtnImportList;
         private System.Windows.Forms.ListView contactListView;
-        private System.Windows.Forms.ColumnHeader Name;
+        private System.Windows.Forms.ColumnHeader ContactName;
         private System.Windows.Forms.ColumnHeader MobileNumber;
         private System.Windows.Forms.Button BtnImport;
         private System.Windows.Forms.GroupBox grpboxDList;
@@ -83,7 +83,7 @@ namespace SmsPlusDesktop
             this.BtnImportList = new System.Windows.Forms.Button();
             this.BtnImport = new System.Windows.Forms.Button();
             this.contactListView = new System.Windows.Forms.ListView();
-            this.Name = new System.Windows.Forms.ColumnHeader();
+            this.ContactName = new System.Windows.Forms.ColumnHeader();
             this.MobileNumber = new System.Windows.Forms.ColumnHeader();
             this.lblCntct = new System.Windows.Forms.Label();
             this.lblgrpname = new System.Windows.Forms.Label();
@@ -192,7 +192,7 @@ namespace SmsPlusDesktop
             // 
             this.contactListView.CheckBoxes = true;
             this.contactListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.Name,
+            this.ContactName,
             this.MobileNumber});
             this.contactListView.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.contactListView.FullRowSelect = true;
@@ -204,10 +204,10 @@ namespace SmsPlusDesktop
             this.contactListView.UseCompatibleStateImageBehavior = false;
             this.contactListView.View = System.Windows.Forms.View.Details;
             // 
-            // Name
+            // ContactName
             // 
-            this.Name.Text = "Name";
-            this.Name.Width = 85;
+            this.ContactName.Text = "Name";
+            this.ContactName.Width = 85;
             // 
             // MobileNumber
             // 
@@ -431,11 +431,11 @@ namespace SmsPlusDesktop
                 DataRow dr = TstDt.Rows[i];
                 if (dr.RowState != DataRowState.Deleted)
                 {
-                    var group = new ListViewItem(dr["sContactName"].ToString());
+                    var item = new ListViewItem(dr["sContactName"].ToString());
                     // The item key holds the contact id, and the visible text holds the name.
-                    group.Name = dr["iContactId"].ToString();
-                    group.SubItems.Add(dr["sContactNo"].ToString());
-                    contactListView.Items.Add(group);
+                    item.Name = dr["iContactId"].ToString();
+                    item.SubItems.Add(dr["sContactNo"].ToString());
+                    contactListView.Items.Add(item);
                 }
             }
         }        

@@ -326,7 +326,7 @@ namespace SmsPlusDesktop
             unicodetxtBox.Text = "";
             unicodeLen.Text = "Unicode Message Length :";
             int totalChar = 0;
-            int a, b, c;
+            int digits, remainder, parts;
             if (!arabicMsgRadioBtn.Checked)
             {
                 totalChar = Utilities.charCount(arabicMsgtxtBox.Text);
@@ -354,45 +354,45 @@ namespace SmsPlusDesktop
                 // characters), and longer text is split into 268-digit parts, rounded up. For
                 // example, 71 characters give 284 digits, and 284 / 268 is 1 remainder 16, so 2
                 // parts. Empty text reaches the else branch and gives 0.
-                a = totalChar * 4 + Utilities.UnicodeMessageLength;
-                if (a <= 280 && a != 0)
+                digits = totalChar * 4 + Utilities.UnicodeMessageLength;
+                if (digits <= 280 && digits != 0)
                 {
                     Utilities.UnicodeMessageCount = 1;
                     MsgIndicator.Text = "Message Count : 1";
                 }
                 else
                 {
-                    b = a % 268;
-                    c = a / 268;
-                    if (b != 0)
+                    remainder = digits % 268;
+                    parts = digits / 268;
+                    if (remainder != 0)
                     {
-                        c++;
+                        parts++;
                     }
-                    MsgIndicator.Text = "Message Count : " + c;
-                    Utilities.UnicodeMessageCount = c;
+                    MsgIndicator.Text = "Message Count : " + parts;
+                    Utilities.UnicodeMessageCount = parts;
 
                 }
             }
             else
             {
                 charIndicator.Text = "No Of Characters :" + totalChar;
-                a = totalChar * 4;
+                digits = totalChar * 4;
 
-                if (a <= 280 && a != 0)
+                if (digits <= 280 && digits != 0)
                 {
                     Utilities.UnicodeMessageCount = 1;
                     MsgIndicator.Text = "Message Count : 1";
                 }
                 else
                 {
-                    b = a % 268;
-                    c = a / 268;
-                    if (b != 0)
+                    remainder = digits % 268;
+                    parts = digits / 268;
+                    if (remainder != 0)
                     {
-                        c++;
+                        parts++;
                     }
-                    MsgIndicator.Text = "Message Count : " + c;
-                    Utilities.UnicodeMessageCount = c;
+                    MsgIndicator.Text = "Message Count : " + parts;
+                    Utilities.UnicodeMessageCount = parts;
 
                 }
             }
