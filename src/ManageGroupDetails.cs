@@ -36,11 +36,11 @@ namespace SmsPlusDesktop
         public string ContResponse;
         public string xmldata;
         public string xmlDListData;
-        public string XmlGrpData, XmlDListdata, XmlContData, XmlTstData;
+        public string XmlGrpData, XmlDListdata, XmlContData, XmlContDListData;
         public static DataTable dtSource = new DataTable();
         public static DataTable dtSource1 = new DataTable();
         public static DataTable dtSource2 = new DataTable();
-        public static DataTable TstDt = new DataTable();
+        public static DataTable SelectedContDt = new DataTable();
         public ArrayList arrText = new ArrayList();
         public ArrayList ExpTbl = new ArrayList();
         string multyGrpId;
@@ -267,9 +267,9 @@ namespace SmsPlusDesktop
             if (xmlDListData.Contains("||;||"))
             {
                 XmlGrpData = xmlDListData.Substring(0, xmlDListData.IndexOf("||;||"));
-                XmlTstData = xmlDListData.Substring(XmlGrpData.Length + 5);
-                XmlContData = XmlTstData.Substring(0, XmlTstData.IndexOf("||;||"));
-                XmlDListdata = XmlTstData.Substring(XmlContData.Length + 5);
+                XmlContDListData = xmlDListData.Substring(XmlGrpData.Length + 5);
+                XmlContData = XmlContDListData.Substring(0, XmlContDListData.IndexOf("||;||"));
+                XmlDListdata = XmlContDListData.Substring(XmlContData.Length + 5);
             }
             else
             {
@@ -415,20 +415,20 @@ namespace SmsPlusDesktop
                 // several selected groups is listed once for each group.
                 ExpTbl.Add("iGroupId='" + arrText[g] + "'");
             }
-            TstDt = dtSource2.Clone();
-            for (int testcount = 0; testcount < ExpTbl.Count; testcount++)
+            SelectedContDt = dtSource2.Clone();
+            for (int filterIndex = 0; filterIndex < ExpTbl.Count; filterIndex++)
             {
-                string tempstr = ExpTbl[testcount].ToString();
-                DataRow[] dtr = ds2.Tables[0].Select(tempstr);
+                string filter = ExpTbl[filterIndex].ToString();
+                DataRow[] dtr = ds2.Tables[0].Select(filter);
                 for (int count = 0; count < dtr.Length; count++)
                 {
-                    TstDt.ImportRow(dtr[count]);
+                    SelectedContDt.ImportRow(dtr[count]);
                 }
             }
             contactListView.Items.Clear();
-            for (int i = 0; i < TstDt.Rows.Count; i++)
+            for (int i = 0; i < SelectedContDt.Rows.Count; i++)
             {
-                DataRow dr = TstDt.Rows[i];
+                DataRow dr = SelectedContDt.Rows[i];
                 if (dr.RowState != DataRowState.Deleted)
                 {
                     var item = new ListViewItem(dr["sContactName"].ToString());
